@@ -71,6 +71,8 @@ namespace Zalrevik
             string rigaRitorno;
             string[] dato = new string[4];
             int contaSalAtl = 0;
+            File.Delete(sup);
+            File.Delete(esc);
             while (filetxt.Peek() != -1)
             {
                 rigaRitorno = filetxt.ReadLine();

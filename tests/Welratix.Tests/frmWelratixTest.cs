@@ -64,6 +64,8 @@ namespace Zalrevik.Tests
                 };
                 chiudiMessaggio.Start();
                 ((Button)frm.Controls["btnWelratix"]).PerformClick();
+                // un secondo clic riscrive i file, non aggiunge di nuovo le stesse righe
+                ((Button)frm.Controls["btnWelratix"]).PerformClick();
                 Assert.Equal(new[] { "A01 Rossi Mario 200" }, File.ReadAllLines("superato.txt"));
                 Assert.Equal(new[] { "A03 Verdi Anna 199" }, File.ReadAllLines("esclusi.txt"));
             }
