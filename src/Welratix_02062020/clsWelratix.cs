@@ -19,7 +19,6 @@ namespace Zalrevik
             int quantit=0;
             int ctr1 = 0;
             int ctr2 = 0;
-            int index = 0;
             StreamReader filetxt = new StreamReader(sal);
             StreamReader filetxt2 = new StreamReader(atl);
 
