@@ -16,7 +16,7 @@ namespace Zalrevik
             string rigaSospesa = null;
             int[] contaMedie = new int[nAtl];
             int[] numeroAtlSalti = new int[nAtl];
-            int quantit=0;
+            int quantita=0;
             int ctr1 = 0;
             int ctr2 = 0;
             StreamReader filetxt = new StreamReader(sal);
@@ -55,9 +55,9 @@ namespace Zalrevik
                         
                     }
                 }
-                contaMedie[quantit] = ctr1;
-                numeroAtlSalti[quantit] = ctr2;
-                quantit++;
+                contaMedie[quantita] = ctr1;
+                numeroAtlSalti[quantita] = ctr2;
+                quantita++;
             }
             filetxt.Close();
             filetxt2.Close();
